@@ -6,13 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using GALDELIO.Core.UI.Common.CoreResources.Forms;
-using GALDELIO.Core.OCC.Common.MiliTools;
 using GALDELIO.Core.Utility;
-using GALDELIO.Core.UI.Common.CoreResources.Interfaces;
 using GALDELIO.Core.UI.Common.CoreResources.Controls;
 using GALDELIO.Core.UI.Common.CoreResources.Controls.Menu;
-using GALDELIO.Core.UI.Common.CoreResources.Guides;
-using GALDELIO.Core.UI.Common.Controls;
 
 using GALDELIO.Protomat.ATE.Core;
 

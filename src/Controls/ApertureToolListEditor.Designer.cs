@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GALDELIO.Protomat.ATE.Core;
-using GALDELIO.Protomat.ATE.Core.TemplateObject;
+using static GALDELIO.Protomat.ATE.Core.TemplateObject;
 using System.Windows.Forms;
 
 namespace GALDELIO.Protomat.ATE.Controls

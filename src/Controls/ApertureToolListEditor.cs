@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using GALDELIO.Core.UI.Common.CoreResources.Forms;
 using GALDELIO.Core.Utility;
 using GALDELIO.Core.OCC.Common;
-using GALDELIO.Protomat.ATE.Core.TemplateObject;
+using static GALDELIO.Protomat.ATE.Core.TemplateObject;
 
 namespace GALDELIO.Protomat.ATE.Controls
 {

@@ -1,0 +1,91 @@
+// Stand-in for the maker's GALDELIO.Core framework: the base window of the program's forms.
+using System;
+using System.Windows.Forms;
+using GALDELIO.Core.Utility;
+
+namespace GALDELIO.Core.UI.Common.CoreResources.Forms
+{
+    /// <summary>
+    /// A form whose content sits in myBaseMainPanel. Its own closer (title bar, Alt+F4) raises
+    /// CloserPressed instead of closing; only a Close() that the program calls closes it.
+    /// </summary>
+    public class CProBaseForm : Form
+    {
+        private const int WM_SYSCOMMAND = 0x0112;
+        private const int SC_CLOSE = 0xF060;
+
+        protected Panel myBaseMainPanel;
+        private string myLocKey;
+
+        public event EventHandler<EventArgs> CloserPressed;
+
+        public CProBaseForm()
+        {
+            myBaseMainPanel = new Panel();
+            myBaseMainPanel.Dock = DockStyle.Fill;
+            Controls.Add(myBaseMainPanel);
+        }
+
+        /// <summary>
+        /// The translation key of the window title.
+        /// </summary>
+        public string LocKey
+        {
+            get { return myLocKey; }
+            set
+            {
+                myLocKey = value;
+                TranslationController.Bind(value, aText => Text = aText);
+            }
+        }
+
+        public bool MinimizeIconVisible
+        {
+            get { return MinimizeBox; }
+            set { MinimizeBox = value; }
+        }
+
+        public bool MaximizeIconVisible
+        {
+            get { return MaximizeBox; }
+            set { MaximizeBox = value; }
+        }
+
+        protected override void OnLayout(LayoutEventArgs theArgs)
+        {
+            base.OnLayout(theArgs);
+            // Mono leaves a docked panel at its own size in a form that sizes itself (AutoSize).
+            myBaseMainPanel.Bounds = DisplayRectangle;
+        }
+
+        protected override bool ProcessCmdKey(ref Message theMsg, Keys theKeyData)
+        {
+            if (theKeyData == (Keys.Alt | Keys.F4))
+            {
+                raiseCloserPressed();
+                return true;
+            }
+            return base.ProcessCmdKey(ref theMsg, theKeyData);
+        }
+
+        protected override void WndProc(ref Message theMsg)
+        {
+            // The window's own closer arrives as the system command SC_CLOSE, while Close() sends
+            // WM_CLOSE directly.
+            if (theMsg.Msg == WM_SYSCOMMAND && (theMsg.WParam.ToInt64() & 0xFFF0) == SC_CLOSE)
+            {
+                raiseCloserPressed();
+                return;
+            }
+            base.WndProc(ref theMsg);
+        }
+
+        private void raiseCloserPressed()
+        {
+            if (CloserPressed != null)
+            {
+                CloserPressed(this, EventArgs.Empty);
+            }
+        }
+    }
+}
