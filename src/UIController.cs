@@ -194,13 +194,14 @@ namespace GALDELIO.Protomat.ATE
                 FileDialogEx aDlg = new FileDialogEx();
                 aDlg.Filter = TranslationController.tr("MSG_FILTER_DOCUMENT", this);
                 aDlg.FilterIndex = 0;
+                // Validate commits any pending edit in the form before the templates are read
+                // back. The document takes them before the dialog, so that a cancelled dialog
+                // leaves it unsaved.
+                myMainFrame.Validate();
+                myDocument.SetTemplates(myMainFrame.GetTemplates());                    
                 if (aDlg.ShowDialog(myMainFrame) == true)
                 {
                     string aFileName = aDlg.FileName;
-                    // Validate commits any pending edit in the form before the templates are read
-                    // back.
-                    myMainFrame.Validate();
-                    myDocument.SetTemplates(myMainFrame.GetTemplates());                    
                     result = myDocument.SaveAs(aFileName);
                     if (!result)
                     {

@@ -13,9 +13,11 @@ namespace GALDELIO.Core.UI.Common.CoreResources.Forms
     {
         private const int WM_SYSCOMMAND = 0x0112;
         private const int SC_CLOSE = 0xF060;
+        private const int WM_CLOSE = 0x0010;
 
         protected Panel myBaseMainPanel;
         private string myLocKey;
+        private bool myIsClosing = false;
 
         public event EventHandler<EventArgs> CloserPressed;
 
@@ -51,6 +53,16 @@ namespace GALDELIO.Core.UI.Common.CoreResources.Forms
             set { MaximizeBox = value; }
         }
 
+        /// <summary>
+        /// Closes the window; the only way that it closes.
+        /// </summary>
+        public new void Close()
+        {
+            myIsClosing = true;
+            base.Close();
+            myIsClosing = false;
+        }
+
         protected override void OnLayout(LayoutEventArgs theArgs)
         {
             base.OnLayout(theArgs);
@@ -70,11 +82,15 @@ namespace GALDELIO.Core.UI.Common.CoreResources.Forms
 
         protected override void WndProc(ref Message theMsg)
         {
-            // The window's own closer arrives as the system command SC_CLOSE, while Close() sends
-            // WM_CLOSE directly.
+            // The window's own closer arrives as the system command SC_CLOSE; Mono follows it with a
+            // WM_CLOSE of its own, which is dropped like any WM_CLOSE that Close() did not send.
             if (theMsg.Msg == WM_SYSCOMMAND && (theMsg.WParam.ToInt64() & 0xFFF0) == SC_CLOSE)
             {
                 raiseCloserPressed();
+                return;
+            }
+            if (theMsg.Msg == WM_CLOSE && !myIsClosing)
+            {
                 return;
             }
             base.WndProc(ref theMsg);
