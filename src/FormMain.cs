@@ -500,7 +500,11 @@ namespace GALDELIO.Protomat.ATE
             // The format built in the list editor is appended to the table without clearing it,
             // and is then saved into the selected template.
             formats.Add(myApertureToolEditor.ApertureFormatTemplate);
+            // Mono raises CellValueChanged for each cell of an added row, before the row's other
+            // cells hold a value.
+            myFormatTbl.CellValueChanged -= onFormatTableChanged;
             addApertureFormatsToTable(formats, true);
+            myFormatTbl.CellValueChanged += onFormatTableChanged;
             saveFormat();
         }
 

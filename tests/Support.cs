@@ -17,7 +17,7 @@ namespace GALDELIO.Protomat.ATE.Tests
 {
     internal sealed class MainWindow : IDisposable
     {
-        private readonly System.Windows.Forms.Timer myTimer = new System.Windows.Forms.Timer();
+        private readonly System.Threading.Timer myTimer;
         private readonly Queue<string> myAnswers = new Queue<string>();
         private readonly List<Form> myAnswered = new List<Form>();
 
@@ -31,9 +31,10 @@ namespace GALDELIO.Protomat.ATE.Tests
         public MainWindow(bool theIsShown = true)
         {
             Controller = new UIController(Form);
-            myTimer.Interval = 50;
-            myTimer.Tick += onTick;
-            myTimer.Start();
+            // Mono fires no WinForms timer in a dialog that DoEvents opened: the answers come as
+            // calls that another thread posts to the window's thread.
+            Form.CreateControl();
+            myTimer = new System.Threading.Timer(aState => post(), null, 50, 50);
             if (theIsShown)
             {
                 Show();
@@ -98,11 +99,23 @@ namespace GALDELIO.Protomat.ATE.Tests
             }
         }
 
+        private void post()
+        {
+            try
+            {
+                Form.BeginInvoke(new MethodInvoker(answer));
+            }
+            catch (Exception)
+            {
+                // The window is gone.
+            }
+        }
+
         /// <summary>
         /// Answers a modal dialog as the test asked, or with Cancel, else its last button, where
         /// it asked nothing.
         /// </summary>
-        private void onTick(object theSender, EventArgs theArgs)
+        private void answer()
         {
             foreach (Form aDialog in new ArrayList(Application.OpenForms))
             {
@@ -127,7 +140,11 @@ namespace GALDELIO.Protomat.ATE.Tests
 
         public void Dispose()
         {
-            myTimer.Dispose();
+            using (ManualResetEvent aDone = new ManualResetEvent(false))
+            {
+                myTimer.Dispose(aDone);
+                aDone.WaitOne();
+            }
             Form.Dispose();
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -27,6 +28,8 @@ namespace GALDELIO.Protomat.ATE.Controls
         }
 
         private bool myIsColouring = false;
+        private int myLastSelectionStart = -1;
+        private int myLastSelectionLength = -1;
 
         /// <summary>
         /// The words of the line in order, split at white space.
@@ -72,7 +75,7 @@ namespace GALDELIO.Protomat.ATE.Controls
 
         public void ChangeSelectionBackground(Color theColor)
         {
-            SelectionBackColor = theColor;
+            ChangeBackground(SelectionStart, SelectionLength, theColor);
         }
 
         public void ChangeBackground(int theStart, int theLength, Color theColor)
@@ -83,15 +86,68 @@ namespace GALDELIO.Protomat.ATE.Controls
             int aSelectionLength = SelectionLength;
             Select(theStart, theLength);
             SelectionBackColor = theColor;
+            formatMonoBackground(theColor);
             Select(aSelectionStart, aSelectionLength);
             myIsColouring = false;
+        }
+
+        /// <summary>
+        /// Mono's SelectionBackColor only keeps the colour: there the text box's document, which
+        /// draws the background of its text, takes it for the selection.
+        /// </summary>
+        private void formatMonoBackground(Color theColor)
+        {
+            FieldInfo aDocumentField = typeof(TextBoxBase).GetField("document", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (Type.GetType("Mono.Runtime") == null || aDocumentField == null || SelectionLength == 0)
+            {
+                return;
+            }
+            BindingFlags aMembers = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            object aDocument = aDocumentField.GetValue(this);
+            Type aType = aDocument.GetType();
+            object aStart = aType.GetField("selection_start", aMembers).GetValue(aDocument);
+            object aEnd = aType.GetField("selection_end", aMembers).GetValue(aDocument);
+            FieldInfo aLine = aStart.GetType().GetField("line", aMembers);
+            FieldInfo aPos = aStart.GetType().GetField("pos", aMembers);
+            Type aSpecified = aType.Assembly.GetType("System.Windows.Forms.FormatSpecified");
+            MethodInfo aFormatText = aType.GetMethod("FormatText", aMembers, null,
+                new Type[] { aLine.FieldType, typeof(int), aLine.FieldType, typeof(int), typeof(Font), typeof(Color), typeof(Color), aSpecified }, null);
+            aFormatText.Invoke(aDocument, new object[] { aLine.GetValue(aStart), (int)aPos.GetValue(aStart) + 1, aLine.GetValue(aEnd), (int)aPos.GetValue(aEnd) + 1,
+                null, Color.Empty, theColor, Enum.Parse(aSpecified, "BackColor") });
+            Invalidate();
         }
 
         protected override void OnSelectionChanged(EventArgs theArgs)
         {
             if (!myIsColouring)
             {
+                myLastSelectionStart = SelectionStart;
+                myLastSelectionLength = SelectionLength;
                 base.OnSelectionChanged(theArgs);
+            }
+        }
+
+        /// <summary>
+        /// Mono raises SelectionChanged only where the selection's start moves: a selection that
+        /// grows from its start is told once the mouse or the key lets go.
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs theArgs)
+        {
+            base.OnMouseUp(theArgs);
+            raiseSelectionChanged();
+        }
+
+        protected override void OnKeyUp(KeyEventArgs theArgs)
+        {
+            base.OnKeyUp(theArgs);
+            raiseSelectionChanged();
+        }
+
+        private void raiseSelectionChanged()
+        {
+            if (SelectionStart != myLastSelectionStart || SelectionLength != myLastSelectionLength)
+            {
+                OnSelectionChanged(EventArgs.Empty);
             }
         }
     }
