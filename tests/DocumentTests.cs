@@ -60,16 +60,19 @@ namespace GALDELIO.Protomat.ATE.Tests
             using (MainWindow aWindow = newDocumentWithTemplate())
             {
                 Assert.Equal("Untitled", topNode(aWindow).Text);
+                aWindow.Click("mySaveAsMenuItem", tempFile("new.xml"));
+                aWindow.Click("myAddMenuItem");
                 aWindow.Click("myNewItem", "Cancel");
-                Assert.Single(topNode(aWindow).Nodes);
+                Assert.Equal(2, topNode(aWindow).Nodes.Count);
                 // Yes saves first; a cancelled save dialog cancels New.
                 aWindow.Click("myNewItem", "Yes", "Cancel");
-                Assert.Single(topNode(aWindow).Nodes);
+                Assert.Equal(2, topNode(aWindow).Nodes.Count);
                 aWindow.Click("myNewItem", "No");
+                Assert.Equal("Untitled", topNode(aWindow).Text);
                 Assert.Empty(topNode(aWindow).Nodes);
-                Assert.Equal(new[] { "Save document", "Save document", "Save As", "Save document" }, aWindow.Dialogs);
+                Assert.Equal(new[] { "Save As", "Save document", "Save document", "Save As", "Save document" }, aWindow.Dialogs);
                 aWindow.Click("myNewItem");
-                Assert.Equal(4, aWindow.Dialogs.Count);
+                Assert.Equal(5, aWindow.Dialogs.Count);
             }
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using GALDELIO.Protomat.ATE.Controls;
@@ -89,6 +91,18 @@ namespace GALDELIO.Protomat.ATE.Tests
             }
         }
 
+        /// <summary>
+        /// The background that Mono's text box draws behind the first character of the line.
+        /// </summary>
+        private static Color lineBackground(ATERichTextBox theText, int theLine)
+        {
+            BindingFlags aMembers = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            object aDocument = typeof(TextBoxBase).GetField("document", aMembers).GetValue(theText);
+            object aLine = aDocument.GetType().GetMethod("GetLine", aMembers).Invoke(aDocument, new object[] { theLine + 1 });
+            object aTag = aLine.GetType().GetMethod("FindTag", aMembers).Invoke(aLine, new object[] { 1 });
+            return (Color)aTag.GetType().GetProperty("BackColor", aMembers).GetValue(aTag);
+        }
+
         private static bool matches(string theFormat, string theLine)
         {
             TemplateObject aTemplate = new TemplateObject("T");
@@ -131,6 +145,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 Assert.False(aEditor.Button("myAArgumentBtn").Enabled);
                 Assert.True(aEditor.Button("mySkipBtn").Enabled);
                 aEditor.Mark("myDCodeBtn", 1, "D10");
+                Assert.Equal(Color.Red, lineBackground(aEditor.Text, 1));
                 Assert.False(aEditor.Button("myCommitBtn").Enabled);
                 aEditor.Select(1, "0.5");
                 Assert.False(aEditor.Button("myBArgumentBtn").Enabled);
@@ -140,6 +155,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 Assert.Equal(new object[] { ApertureType.Circle, ApertureType.Circle, "\"D%% %s %a\"" }, aEditor.Table().Rows[0].Cells.Cast<DataGridViewCell>().Select(aCell => aCell.Value));
                 Assert.Equal("\"D%% %s %a\"", aEditor.Window.Form.GetCurrentTemplate().Formats.Single().Format);
                 Assert.Equal(new[] { 1, 2 }, aEditor.Matched());
+                Assert.Equal(new[] { Color.LightGray, Color.LightGray, Color.Empty }, new[] { 1, 2, 3 }.Select(aLine => lineBackground(aEditor.Text, aLine)));
                 aEditor.ClickLine(2);
                 Assert.False(aEditor.Button("myCircleBtn").Enabled);
                 aEditor.ClickLine(3);
@@ -165,6 +181,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 aEditor.Click("myCommitBtn");
                 Assert.Equal(new object[] { ApertureType.DarkRegionEnd, ApertureType.Rectangle, "\"[D]%% %s %a %b\"" }, aEditor.Table().Rows[0].Cells.Cast<DataGridViewCell>().Select(aCell => aCell.Value));
                 Assert.Equal(new[] { 3 }, aEditor.Matched());
+                Assert.Equal(new[] { "Open" }, aEditor.Window.Dialogs);
             }
         }
 
@@ -225,7 +242,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 aEditor.Click("myRequiredBtn");
                 Assert.Equal("Aperture list", aEditor.Window.Get<TextBox>("myRequiredString").Text);
                 Assert.Equal("Aperture list", aEditor.Window.Form.GetCurrentTemplate().Parameters.RequiredString);
-                Assert.Equal(0, MainWindow.Get<int>(aEditor.Control, "myRequiredLineInd"));
+                Assert.Equal(Color.MistyRose, lineBackground(aEditor.Text, 0));
                 Assert.False(aEditor.Button("myCircleBtn").Enabled);
                 // The required-string line is never shown as matched.
                 aEditor.Table().Rows[0].Cells[2].Value = "\"%s %s\"";
