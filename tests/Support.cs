@@ -33,7 +33,6 @@ namespace GALDELIO.Protomat.ATE.Tests
             Controller = new UIController(Form);
             // Mono fires no WinForms timer in a dialog that DoEvents opened: the answers come as
             // calls that another thread posts to the window's thread.
-            Form.CreateControl();
             myTimer = new System.Threading.Timer(aState => post(), null, 50, 50);
             if (theIsShown)
             {
