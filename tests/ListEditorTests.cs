@@ -75,6 +75,32 @@ namespace GALDELIO.Protomat.ATE.Tests
                 Click(theButton);
             }
 
+            /// <summary>
+            /// Adds a format row to the table and types the format into it.
+            /// </summary>
+            public void AddFormat(string theFormat)
+            {
+                Window.Get<Button>("myAddBtn").PerformClick();
+                MainWindow.Pump();
+                EditFormat(theFormat);
+            }
+
+            public void EditFormat(string theFormat)
+            {
+                Table().Rows[0].Cells[2].Value = theFormat;
+                MainWindow.Pump();
+            }
+
+            public IEnumerable<object> FirstRow()
+            {
+                return Table().Rows[0].Cells.Cast<DataGridViewCell>().Select(aCell => aCell.Value);
+            }
+
+            public System.Collections.IList Marks()
+            {
+                return MainWindow.Get<System.Collections.IList>(Control, "myMarkedObjs");
+            }
+
             public IList<int> Matched()
             {
                 return MainWindow.Get<IList<int>>(Control, "myMatchedLines");
@@ -152,7 +178,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 aEditor.Mark("myAArgumentBtn", 1, "0.5");
                 aEditor.Click("myCommitBtn");
 
-                Assert.Equal(new object[] { ApertureType.Circle, ApertureType.Circle, "\"D%% %s %a\"" }, aEditor.Table().Rows[0].Cells.Cast<DataGridViewCell>().Select(aCell => aCell.Value));
+                Assert.Equal(new object[] { ApertureType.Circle, ApertureType.Circle, "\"D%% %s %a\"" }, aEditor.FirstRow());
                 Assert.Equal("\"D%% %s %a\"", aEditor.Window.Form.GetCurrentTemplate().Formats.Single().Format);
                 Assert.Equal(new[] { 1, 2 }, aEditor.Matched());
                 Assert.Equal(new[] { Color.LightGray, Color.LightGray, Color.Empty }, new[] { 1, 2, 3 }.Select(aLine => lineBackground(aEditor.Text, aLine)));
@@ -179,7 +205,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 Assert.False(aEditor.Button("myCommitBtn").Enabled);
                 aEditor.Mark("myBArgumentBtn", 3, "0.4");
                 aEditor.Click("myCommitBtn");
-                Assert.Equal(new object[] { ApertureType.DarkRegionEnd, ApertureType.Rectangle, "\"[D]%% %s %a %b\"" }, aEditor.Table().Rows[0].Cells.Cast<DataGridViewCell>().Select(aCell => aCell.Value));
+                Assert.Equal(new object[] { ApertureType.DarkRegionEnd, ApertureType.Rectangle, "\"[D]%% %s %a %b\"" }, aEditor.FirstRow());
                 Assert.Equal(new[] { 3 }, aEditor.Matched());
                 Assert.Equal(new[] { "Open" }, aEditor.Window.Dialogs);
             }
@@ -195,12 +221,11 @@ namespace GALDELIO.Protomat.ATE.Tests
                 aEditor.Click("myCircleBtn");
                 aEditor.Mark("myDCodeBtn", 1, "D10");
                 aEditor.Mark("myTextBtn", 1, "C");
-                IList<object> aMarks = MainWindow.Get<System.Collections.IList>(aEditor.Control, "myMarkedObjs").Cast<object>().ToList();
-                Assert.Equal(2, aMarks.Count);
+                Assert.Equal(2, aEditor.Marks().Count);
                 aEditor.Click("myUndoBtn");
-                Assert.Single(MainWindow.Get<System.Collections.IList>(aEditor.Control, "myMarkedObjs"));
+                Assert.Single(aEditor.Marks());
                 aEditor.Click("myUndoBtn");
-                Assert.Empty(MainWindow.Get<System.Collections.IList>(aEditor.Control, "myMarkedObjs"));
+                Assert.Empty(aEditor.Marks());
                 Assert.False(aEditor.Button("myDCodeBtn").Checked);
                 Assert.True(aEditor.Button("myCircleBtn").Checked);
                 aEditor.Mark("myDCodeBtn", 1, "D10");
@@ -215,12 +240,10 @@ namespace GALDELIO.Protomat.ATE.Tests
         {
             using (Editor aEditor = new Editor())
             {
-                aEditor.Window.Get<Button>("myAddBtn").PerformClick();
-                aEditor.Table().Rows[0].Cells[2].Value = "\"D%% R %a %b\"";
+                aEditor.AddFormat("\"D%% R %a %b\"");
                 aEditor.Open(listFile(List, Encoding.UTF8));
                 Assert.Equal(new[] { 3 }, aEditor.Matched());
-                aEditor.Table().Rows[0].Cells[2].Value = "\"D%% C %a\"";
-                MainWindow.Pump();
+                aEditor.EditFormat("\"D%% C %a\"");
                 Assert.Equal(new[] { 1, 2 }, aEditor.Matched());
             }
         }
@@ -230,14 +253,12 @@ namespace GALDELIO.Protomat.ATE.Tests
         {
             using (Editor aEditor = new Editor())
             {
-                aEditor.Window.Get<Button>("myAddBtn").PerformClick();
-                aEditor.Table().Rows[0].Cells[2].Value = "\"%s %s\"";
+                aEditor.AddFormat("\"%s %s\"");
                 aEditor.Open(listFile("Aperture list\r\nD10 C 0.5\r\n", Encoding.UTF8));
                 Assert.Equal(new[] { 0 }, aEditor.Matched());
                 aEditor.ClickLine(0);
                 Assert.False(aEditor.Button("myRequiredBtn").Enabled);
-                aEditor.Table().Rows[0].Cells[2].Value = "\"%s %s %s\"";
-                MainWindow.Pump();
+                aEditor.EditFormat("\"%s %s %s\"");
                 aEditor.ClickLine(0);
                 aEditor.Click("myRequiredBtn");
                 Assert.Equal("Aperture list", aEditor.Window.Get<TextBox>("myRequiredString").Text);
@@ -245,8 +266,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 Assert.Equal(Color.MistyRose, lineBackground(aEditor.Text, 0));
                 Assert.False(aEditor.Button("myCircleBtn").Enabled);
                 // The required-string line is never shown as matched.
-                aEditor.Table().Rows[0].Cells[2].Value = "\"%s %s\"";
-                MainWindow.Pump();
+                aEditor.EditFormat("\"%s %s\"");
                 Assert.Empty(aEditor.Matched());
             }
         }
@@ -259,10 +279,7 @@ namespace GALDELIO.Protomat.ATE.Tests
                 string aFile = listFile(List, Encoding.UTF8);
                 aEditor.Open(aFile);
                 File.Delete(aFile);
-                aEditor.Window.Get<Button>("myAddBtn").PerformClick();
-                MainWindow.Pump();
-                aEditor.Table().Rows[0].Cells[2].Value = "\"%s\"";
-                MainWindow.Pump();
+                aEditor.AddFormat("\"%s\"");
                 Assert.Equal(new[] { "Open", "Can't find apertures" }, aEditor.Window.Dialogs);
             }
         }
