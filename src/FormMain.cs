@@ -277,6 +277,8 @@ namespace GALDELIO.Protomat.ATE
             if (myFormatTbl.Rows.Count > 0 && myFormatTbl.SelectedRows.Count > 0)
             {
                 myFormatTbl.Rows.Remove(myFormatTbl.SelectedRows[0]);
+                // Mono raises no RowStateChanged once the current row is gone.
+                onFormatTableChanged(sender, e);
             }
         }
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -130,6 +131,70 @@ namespace GALDELIO.Protomat.ATE.Tests
                 Assert.Contains("changed", File.ReadAllText(aFile));
                 aWindow.Click("mySaveAsMenuItem", "Cancel");
                 Assert.Equal(new[] { "Save As", "Open", "Save As" }, aWindow.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ARemovedFormatRowIsGoneFromTheTemplateAndTheFile()
+        {
+            string aFile = tempFile("removed.xml");
+            using (MainWindow aWindow = newDocumentWithTemplate())
+            {
+                DataGridView aTable = aWindow.Get<DataGridView>("myFormatTbl");
+                Button aRemove = aWindow.Get<Button>("myRemoveBtn");
+                aWindow.Get<Button>("myAddBtn").PerformClick();
+                aWindow.Get<Button>("myAddBtn").PerformClick();
+                aTable.Rows[1].Cells[2].Value = "X";
+                aWindow.Click("mySaveAsMenuItem", aFile);
+                // A click on the row's header.
+                Rectangle aRow = aTable.GetRowDisplayRectangle(1, false);
+                MouseEventArgs aClick = new MouseEventArgs(MouseButtons.Left, 1, aRow.Left + 5, aRow.Top + aRow.Height / 2, 0);
+                raise(aTable, "OnMouseDown", aClick);
+                raise(aTable, "OnMouseUp", aClick);
+                aRemove.PerformClick();
+                MainWindow.Pump();
+                Assert.True(aRemove.Enabled);
+                aWindow.Click("myNewItem", "Cancel");
+                aWindow.Click("mySaveMenuItem");
+                aWindow.Click("myOpenMenuItem", aFile);
+                Assert.Equal(new[] { "Save As", "Save document", "Open" }, aWindow.Dialogs);
+                Assert.Equal(new object[] { "" }, aTable.Rows.Cast<DataGridViewRow>().Select(aItem => aItem.Cells[2].Value));
+                aTable.Rows[0].Selected = true;
+                aRemove.PerformClick();
+                Assert.False(aRemove.Enabled);
+                Assert.Empty(aWindow.Form.GetCurrentTemplate().Formats);
+            }
+        }
+
+        [Fact]
+        public void SaveTakesWhatIsStillBeingTyped()
+        {
+            string aFile = tempFile("typed.xml");
+            using (MainWindow aWindow = newDocumentWithTemplate())
+            {
+                aWindow.Click("myAddMenuItem");
+                aWindow.Get<Button>("myAddBtn").PerformClick();
+                TextBox aComment = aWindow.Get<TextBox>("myComment");
+                aComment.Focus();
+                aComment.Text = "typed";
+                aWindow.Click("mySaveAsMenuItem", aFile);
+                Assert.Contains("Comment=\"typed\"", File.ReadAllText(aFile));
+
+                DataGridView aTable = aWindow.Get<DataGridView>("myFormatTbl");
+                aTable.Focus();
+                aTable.CurrentCell = aTable.Rows[0].Cells[2];
+                aTable.BeginEdit(false);
+                aTable.EditingControl.Text = "D%%";
+                aWindow.Click("mySaveMenuItem");
+                Assert.Contains("Format=\"D%%\"", File.ReadAllText(aFile));
+
+                // A name that another template has is refused and not saved.
+                TextBox aName = aWindow.Get<TextBox>("myTemplateName");
+                aName.Focus();
+                aName.Text = "Template_0";
+                aWindow.Click("mySaveMenuItem", "OK");
+                Assert.Equal(new[] { "Save As", "Invalid name" }, aWindow.Dialogs);
+                Assert.Contains("Name=\"Template_1\"", File.ReadAllText(aFile));
             }
         }
 

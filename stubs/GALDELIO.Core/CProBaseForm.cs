@@ -1,5 +1,7 @@
 // Stand-in for the maker's GALDELIO.Core framework: the base window of the program's forms.
 using System;
+using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using GALDELIO.Core.Utility;
 
@@ -61,6 +63,44 @@ namespace GALDELIO.Core.UI.Common.CoreResources.Forms
             myIsClosing = true;
             base.Close();
             myIsClosing = false;
+        }
+
+        /// <summary>
+        /// Validates the focused control and the controls that hold it, innermost first, as
+        /// Windows does and Mono's ContainerControl.Validate does not. A table commits the cell in
+        /// edit there, as Windows' table does on Validating. False where a Validating handler
+        /// cancels.
+        /// </summary>
+        public new bool Validate()
+        {
+            Control aControl = ActiveControl;
+            while (aControl is ContainerControl && ((ContainerControl)aControl).ActiveControl != null)
+            {
+                aControl = ((ContainerControl)aControl).ActiveControl;
+            }
+            for (; aControl != null && aControl != this; aControl = aControl.Parent)
+            {
+                if (aControl.CausesValidation)
+                {
+                    if (aControl is DataGridView)
+                    {
+                        ((DataGridView)aControl).EndEdit();
+                    }
+                    CancelEventArgs aArgs = new CancelEventArgs();
+                    raise(aControl, "OnValidating", aArgs);
+                    if (aArgs.Cancel)
+                    {
+                        return false;
+                    }
+                    raise(aControl, "OnValidated", EventArgs.Empty);
+                }
+            }
+            return true;
+        }
+
+        private static void raise(Control theControl, string theMethod, EventArgs theArgs)
+        {
+            typeof(Control).GetMethod(theMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(theControl, new object[] { theArgs });
         }
 
         protected override void OnLayout(LayoutEventArgs theArgs)
