@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -93,9 +94,9 @@ namespace GALDELIO.Protomat.ATE
 
         private void updateMenuState(bool theDefaultState)
         {
-            // TopNode is the first node visible in the tree; Add needs a file to be open, and
-            // Delete is refused while the selection is that top node.
-            TreeNode topNode = myTreeView.TopNode;
+            // The top node is the file's node, the root of the tree; Add needs a file to be open,
+            // and Delete is refused while the selection is that top node.
+            TreeNode topNode = myTreeView.Nodes.Count > 0 ? myTreeView.Nodes[0] : null;
             TreeNode selectedNode = myTreeView.SelectedNode;
             bool hasTopNode = topNode != null;
             bool hasSelection = selectedNode != null;
@@ -148,8 +149,7 @@ namespace GALDELIO.Protomat.ATE
                 string templateNamePrefix = TranslationController.tr("MSG_TEMPLATE_PREFIX", this);
                 int templateSuffix = 0;
                 // Counts the existing children whose name starts with the prefix and an
-                // underscore, and uses that count as the suffix. With "T_0" and "T_2" present the
-                // new name is "T_2", so a duplicate is possible after a deletion.
+                // underscore, and uses that count as the suffix, raised past the names in use.
                 foreach(TreeNode nd in this.myTreeView.Nodes[0].Nodes)
                 {
                     // The prefix text comes from the translation table, so templates created under
@@ -159,8 +159,10 @@ namespace GALDELIO.Protomat.ATE
                         ++templateSuffix;
                     }
                 }
-                // The default name is not checked against existing names, unlike names the user
-                // types in.
+                while (myTreeView.Nodes[0].Nodes.Cast<TreeNode>().Any(nd => nd.Text.Equals(templateNamePrefix + "_" + templateSuffix)))
+                {
+                    ++templateSuffix;
+                }
                 newTemplate = new TemplateObject(templateNamePrefix + "_" + templateSuffix);
                 TreeNode selectedNode = appendTemplate(myTreeView.Nodes[0], newTemplate);
                 if (selectedNode != null)

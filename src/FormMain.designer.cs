@@ -229,8 +229,8 @@ namespace GALDELIO.Protomat.ATE
             this.myExitItem.LocKey = "MNU_SUB_EXIT_TEXT";
             this.myExitItem.Name = "myExitItem";
             this.myExitItem.Size = new System.Drawing.Size(135, 22);
-            this.myExitItem.ShortcutKeyDisplayString = "Ctrl+X";
-            this.myExitItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.myExitItem.ShortcutKeyDisplayString = "Alt+F4";
+            this.myExitItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
             this.myExitItem.Click += new System.EventHandler(this.onExitMenuItemClicked);
             // 
             // editToolStripMenuItem2
@@ -434,7 +434,7 @@ namespace GALDELIO.Protomat.ATE
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel4.Controls.Add(this.myScale, 1, 2);
-            this.tableLayoutPanel4.Controls.Add(this.myNDigits, 4, 3);
+            this.tableLayoutPanel4.Controls.Add(this.myNDigits, 5, 3);
             this.tableLayoutPanel4.Controls.Add(this.myCoordUnits, 4, 2);
             this.tableLayoutPanel4.Controls.Add(this.myMDigits, 4, 3);
             this.tableLayoutPanel4.Controls.Add(this.myZeros, 4, 1);
@@ -442,7 +442,7 @@ namespace GALDELIO.Protomat.ATE
             this.tableLayoutPanel4.Controls.Add(this.label2, 0, 2);
             this.tableLayoutPanel4.Controls.Add(this.label1, 0, 1);
             this.tableLayoutPanel4.Controls.Add(this.label3, 0, 0);
-            this.tableLayoutPanel4.Controls.Add(this.myConfig, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.myConfig, 1, 0);
             this.tableLayoutPanel4.Controls.Add(this.label6, 3, 0);
             this.tableLayoutPanel4.Controls.Add(this.label5, 3, 1);
             this.tableLayoutPanel4.Controls.Add(this.label4, 3, 2);

@@ -223,6 +223,10 @@ namespace GALDELIO.Protomat.ATE.Tests
                 aWindow.Form.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aWindow.Form, new object[] { aCloser });
                 MainWindow.Pump();
                 Assert.True(aWindow.Form.Visible);
+                // Ctrl+X is left to the text box, to cut.
+                object[] aCut = { Message.Create(aWindow.Form.Handle, 0x0100, (IntPtr)Keys.X, IntPtr.Zero), Keys.Control | Keys.X };
+                Assert.False((bool)MainWindow.Call(aWindow.Form, "ProcessCmdKey", aCut));
+                MainWindow.Pump();
                 aWindow.Click("myNewItem");
                 aWindow.Click("myAddMenuItem");
                 aWindow.Click("myExitItem", "Cancel");

@@ -254,7 +254,8 @@ namespace GALDELIO.Protomat.ATE.Tests
             using (Editor aEditor = new Editor())
             {
                 aEditor.AddFormat("\"%s %s\"");
-                aEditor.Open(listFile("Aperture list\r\nD10 C 0.5\r\n", Encoding.UTF8));
+                string aFile = listFile("Aperture list\r\nD10 C 0.5\r\n", Encoding.UTF8);
+                aEditor.Open(aFile);
                 Assert.Equal(new[] { 0 }, aEditor.Matched());
                 aEditor.ClickLine(0);
                 Assert.False(aEditor.Button("myRequiredBtn").Enabled);
@@ -268,6 +269,17 @@ namespace GALDELIO.Protomat.ATE.Tests
                 // The required-string line is never shown as matched.
                 aEditor.EditFormat("\"%s %s\"");
                 Assert.Empty(aEditor.Matched());
+                // Opened again, the list has no current line until one is clicked, and the tools
+                // wait for one.
+                aEditor.Open(aFile);
+                TreeView aTree = aEditor.Window.Get<TreeView>("myTreeView");
+                aTree.SelectedNode = aTree.Nodes[0];
+                aTree.SelectedNode = aTree.Nodes[0].Nodes[0];
+                MainWindow.Pump();
+                Assert.False(aEditor.Button("myRequiredBtn").Enabled);
+                Assert.False(aEditor.Button("myCircleBtn").Enabled);
+                aEditor.ClickLine(1);
+                Assert.True(aEditor.Button("myRequiredBtn").Enabled);
             }
         }
 

@@ -639,7 +639,7 @@ namespace GALDELIO.Protomat.ATE.Controls
             re = new System.Text.RegularExpressions.Regex(@"(w*)\n+\r(w*)");
             re.IsMatch(aContent);
             aContent = re.Replace(aContent, "$1\r$2");
-            re = new System.Text.RegularExpressions.Regex(@"(w*)\r(^\nw*)");
+            re = new System.Text.RegularExpressions.Regex(@"(w*)\r(?!\n)(w*)");
             re.IsMatch(aContent);
             aContent = re.Replace(aContent, "$1\r\n$2");
             myTextBox.Text = aContent;
@@ -959,7 +959,7 @@ namespace GALDELIO.Protomat.ATE.Controls
                 myTextBox.ChangeLineBackground(myRequiredLineInd, DefaultColor);
 
                 myRequiredLineInd = myTextBox.FindLineIndex(value);
-                bool aStateState = (myRequiredLineInd == UIController.InvalidInd || myRequiredLineInd == myCurrentLineInd);
+                bool aStateState = (myRequiredLineInd == UIController.InvalidInd || myRequiredLineInd == myCurrentLineInd || myCurrentLineInd == UIController.InvalidInd);
                 if (aStateState && myCheckedToolBtn != null)
                 {
                     myCheckedToolBtn.Checked = false;
@@ -1171,7 +1171,7 @@ namespace GALDELIO.Protomat.ATE.Controls
                 }
                 catch (Exception)
                 {
-
+                    myUndoInActive = false;
                 }
             }
         }
@@ -1207,8 +1207,7 @@ namespace GALDELIO.Protomat.ATE.Controls
 
             foreach (MarkedEntry aMarkedEntry in myMarkedObjs)
             {
-                if (aMarkedEntry.StartIndex <= vSelectionStartIndex && vSelectionStartIndex <= aMarkedEntry.EndIndex
-                    || aMarkedEntry.StartIndex <= vSelectioEndIndex && vSelectioEndIndex <= aMarkedEntry.EndIndex)
+                if (aMarkedEntry.StartIndex <= vSelectioEndIndex && vSelectionStartIndex <= aMarkedEntry.EndIndex)
                 {
                     vHasIntersection = true;
                     break;
@@ -1323,7 +1322,7 @@ namespace GALDELIO.Protomat.ATE.Controls
                 myMatchedLines = theLineNumbers;
             }
 
-            bool vState = (!myMatchedLines.Contains(myCurrentLineInd) && !(myCurrentLineInd == myRequiredLineInd));
+            bool vState = (myCurrentLineInd != UIController.InvalidInd && !myMatchedLines.Contains(myCurrentLineInd) && !(myCurrentLineInd == myRequiredLineInd));
             enableToolMenu(vState);
         }
 
